@@ -34,7 +34,7 @@ public class LevelClearedDay2 : MonoBehaviour {
 		
 		if(GamePlay.score == myScore){//score == myScore
 
-			StartCoroutine(MyMethod());
+			StartCoroutine(WaitTwoSeconds());
 			if(waitMe){
 
 				// OnGUI runs several times per frame, so this flag limits the ad load and freeze
@@ -78,7 +78,7 @@ public class LevelClearedDay2 : MonoBehaviour {
 		}
 	}
 
-	IEnumerator MyMethod()
+	IEnumerator WaitTwoSeconds()
 	{
 		Debug.Log("Before Waiting 2 seconds");
 		// WaitForSeconds counts scaled time, so this pause only ends while time scale is above

@@ -39,7 +39,7 @@ public class levelCleared : MonoBehaviour {
 		{
 			// OnGUI runs several times per frame, so a new two-second wait starts on each call
 			// while the score matches.
-			StartCoroutine(MyMethod());
+			StartCoroutine(WaitTwoSeconds());
 			if(waitMe)
 			{
 				if(time)
@@ -77,7 +77,7 @@ public class levelCleared : MonoBehaviour {
 		}
 	}
 
-	IEnumerator MyMethod() {
+	IEnumerator WaitTwoSeconds() {
 		Debug.Log("Before Waiting 2 seconds");
 		yield return new WaitForSeconds(2);
 		waitMe = true;
