@@ -5,11 +5,10 @@ public static class AdController {
 
 	public const int TYPE_DISPLAY = 1;
 	public static string sectionId;
-	public static int adType, loads;
+	public static int loads;
 
 	public static void initAdWithSectionId (string id, int type) {
 		sectionId = id;
-		adType = type;
 	}
 
 	public static void loadAd () {
